@@ -1,0 +1,8 @@
+using Volo.Abp.Domain.Repositories;
+
+namespace QuaviNia.XTime.AIStudy.Test.Interface
+{
+    public interface ICategoryLevelsRepository : IRepository<CategoryLevels>
+    {
+    }
+}

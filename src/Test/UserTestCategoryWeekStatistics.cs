@@ -1,0 +1,9 @@
+using System;
+using Volo.Abp.Domain.Entities;
+
+namespace QuaviNia.XTime.AIStudy.Test
+{
+    public class UserTestCategoryWeekStatistics : Entity<Guid>
+    {
+    }
+}
